@@ -30,11 +30,7 @@ namespace irdbImport {
         }
         public bool supportsOleDB() { return true; }
         public bool isOledbConnection(DbConnection conn) {
-            bool ans = false;
-            if (conn is OleDbConnection) {
-                ans = true;
-            }
-            return ans;
+            return conn is OleDbConnection;
         }
     }
 }
